@@ -33,6 +33,7 @@ namespace HoodPatternGenerator
             this.lblTitle = new System.Windows.Forms.Label();
             this.grpDescription = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
+            this.lnkExample = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
             this.grpDescription.SuspendLayout();
             this.SuspendLayout();
@@ -84,12 +85,24 @@ namespace HoodPatternGenerator
             this.label1.TabIndex = 30;
             this.label1.Text = "The hood pattern generator allows you to easily produce a number of hood patterns based on a simple head measurement.";
             // 
+            // lnkExample
+            // 
+            this.lnkExample.AutoSize = true;
+            this.lnkExample.Location = new System.Drawing.Point(9, 167);
+            this.lnkExample.Name = "lnkExample";
+            this.lnkExample.Size = new System.Drawing.Size(47, 13);
+            this.lnkExample.TabIndex = 31;
+            this.lnkExample.TabStop = true;
+            this.lnkExample.Text = "Example";
+            this.lnkExample.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkExample_LinkClicked);
+            // 
             // frmAbout
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.ClientSize = new System.Drawing.Size(296, 188);
+            this.Controls.Add(this.lnkExample);
             this.Controls.Add(this.grpDescription);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.okButton);
@@ -107,6 +120,7 @@ namespace HoodPatternGenerator
             ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
             this.grpDescription.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
@@ -117,5 +131,6 @@ namespace HoodPatternGenerator
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.GroupBox grpDescription;
         private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.LinkLabel lnkExample;
     }
 }
