@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -20,6 +21,17 @@ namespace HoodPatternGenerator.Tests
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly string configFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         readonly List<Timer> timers = new List<Timer>();
+
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        static FormTest()
+        {
+            // The test host runs from the SDK's folder, and Mono takes Application.StartupPath
+            // from the command line, so the process is told it was started as the program's exe
+            // beside the tests, where the build puts the files it reads.
+            mono_runtime_set_main_args(1, new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HoodPatternGenerator.exe") });
+        }
 
         protected FormTest()
         {
