@@ -11,6 +11,7 @@ namespace HoodPatternGenerator {
             // Must run before any form is created for visual styles to apply.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            new update().CheckForUpdates();
             Application.Run(new frmMain());
         }
     }

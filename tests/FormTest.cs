@@ -116,7 +116,7 @@ namespace HoodPatternGenerator.Tests
             timer.Start();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             foreach (Timer timer in timers)
                 timer.Dispose();
@@ -125,7 +125,8 @@ namespace HoodPatternGenerator.Tests
                 open.Add(form);
             foreach (Form form in open)
                 form.Dispose();
-            Directory.Delete(configFolder, true);
+            if (Directory.Exists(configFolder))
+                Directory.Delete(configFolder, true);
         }
     }
 }
