@@ -56,6 +56,7 @@ namespace HoodPatternGenerator
             this.okButton.Size = new System.Drawing.Size(75, 21);
             this.okButton.TabIndex = 25;
             this.okButton.Text = "&OK";
+            this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // lblTitle
             // 
