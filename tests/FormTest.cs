@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -90,6 +92,15 @@ namespace HoodPatternGenerator.Tests
             for (Type t = control.GetType(); method == null; t = t.BaseType)
                 method = t.GetMethod(onMethod, Hidden | BindingFlags.DeclaredOnly);
             method.Invoke(control, new object[] { args });
+        }
+
+        protected static int[] Pixels(Bitmap image)
+        {
+            BitmapData data = image.LockBits(new Rectangle(Point.Empty, image.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            int[] pixels = new int[image.Width * image.Height];
+            Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+            image.UnlockBits(data);
+            return pixels;
         }
 
         /// <summary>

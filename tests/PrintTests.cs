@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -28,15 +27,6 @@ namespace HoodPatternGenerator.Tests
             Get<TextBox>(main, "txtMeasurement").Text = measurement;
             MethodInfo printPage = typeof(frmMain).GetMethod("pd_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
             return Page(e => printPage.Invoke(main, new object[] { null, e }));
-        }
-
-        static int[] Pixels(Bitmap page)
-        {
-            BitmapData data = page.LockBits(new Rectangle(Point.Empty, page.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            int[] pixels = new int[page.Width * page.Height];
-            System.Runtime.InteropServices.Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
-            page.UnlockBits(data);
-            return pixels;
         }
 
         /// <summary>The left end of a horizontal line of exactly the given length in pixels.</summary>
