@@ -146,6 +146,7 @@ namespace HoodPatternGenerator
 				int ht = Convert.ToInt32(picBox.MeasureString(str1, font).Height);
 				r = new Rectangle(c1.X - w / 2, pt0.Y - ht, w, ht);
 				picBox.DrawString(str1, font, Brushes.Black, r);
+				font.Dispose();
 			}
 			p3.Dispose();
 			p2.Dispose();

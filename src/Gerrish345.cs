@@ -262,6 +262,7 @@ namespace HoodPatternGenerator
                 // above it.
                 Rectangle rectTemp = new Rectangle((Convert.ToInt32(arA.X - (textwidth / 2))), endM.Y - textheight, (int)textwidth, (int)textheight);
                 gra.DrawString(sourceMeasurement, fntBigger, Brushes.Black, (RectangleF)rectTemp);
+                fntBigger.Dispose();
             }
 
             //clean up

@@ -232,6 +232,7 @@ namespace HoodPatternGenerator
                 // The text is centred on centerX with its bottom on the line.
                 Rectangle rectTemp = new Rectangle((Convert.ToInt32(centerX - (textwidth / 2))), r1.Y - textheight, (int)textwidth, (int)textheight);
                 gra.DrawString(sourceMeasurement, fntBigger, Brushes.Black, (RectangleF)rectTemp);
+                fntBigger.Dispose();
             }
             //clean up
             p.Dispose();

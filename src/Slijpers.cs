@@ -240,11 +240,11 @@ namespace HoodPatternGenerator
                 int strHeight = Convert.ToInt32(GRAPH.MeasureString(ss, txtFont).Height);
                 Rectangle txtRec = new Rectangle(Convert.ToInt32(p4.X - strWidth / 2), p8.Y - strHeight, strWidth, strHeight);
                 GRAPH.DrawString(ss, txtFont, Brushes.Black, txtRec);
+                txtFont.Dispose();
             }
 
 
 
-            // The font created above is not disposed here; only these three pens are released.
             blackPen0.Dispose();
             blueDashPen.Dispose();
             bluelDashPen.Dispose();

@@ -317,6 +317,7 @@ namespace HoodPatternGenerator
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

@@ -132,6 +132,7 @@ namespace HoodPatternGenerator {
                 GlobalCode.Calibration = frmForm.CalibrationValue;
                 GlobalCode.WriteSettings("calibration", GlobalCode.Calibration.ToString());
             }
+            frmForm.Dispose();
             // Redraws even on cancel; the dialog receives the current value so cancelling keeps
             // it.
             this.Invalidate();
@@ -140,6 +141,7 @@ namespace HoodPatternGenerator {
         private void mnuSettingsCalibrationShowCalibrationInstructions_Click(object sender, EventArgs e) {
             frmCalibrationInstructions frmForm = new frmCalibrationInstructions();
             frmForm.ShowDialog();
+            frmForm.Dispose();
             // The instructions dialog may change ShowCalibrationScreen, so the check mark is
             // re-read afterwards.
             mnuSettingsCalibrationShowCalibrationInstructions.Checked = GlobalCode.ShowCalibrationScreen;
@@ -149,10 +151,9 @@ namespace HoodPatternGenerator {
 
         private void mnuLookupsFractionsEquivalent_Click(object sender, EventArgs e) {
             frmFractionLookup frmForm = new frmFractionLookup();
-            frmForm.ShowDialog();
             // Only the part before "." is kept and the looked-up decimal appended, so "2.3" plus
             // ".5" becomes "2.5"; this assumes DecimalFromFraction begins with its own ".".
-            if (frmForm.DecimalFromFraction != "") {
+            if (frmForm.ShowDialog() == DialogResult.OK && frmForm.DecimalFromFraction != "") {
                 if (txtMeasurement.Text.IndexOf(".") > -1) {
                     txtMeasurement.Text = txtMeasurement.Text.Substring(0, txtMeasurement.Text.IndexOf("."));
                 }
@@ -170,7 +171,7 @@ namespace HoodPatternGenerator {
         private void picHelp_Click(object sender, EventArgs e) {
             string msg = string.Empty;
             // Gerrish 3-4-5 show different form
-            if ( cboPatterns.SelectedItem.ToString() == "Gerrish Three-Four-Five Canon" ) {
+            if ( Convert.ToString(cboPatterns.SelectedItem) == "Gerrish Three-Four-Five Canon" ) {
                 frmMeasurement frm = new frmMeasurement();
                 frm.ShowDialog();
                 frm.Dispose();
@@ -194,6 +195,8 @@ namespace HoodPatternGenerator {
             pd.Document = p;
             pd.ShowDialog();
             pd.Close();
+            pd.Dispose();
+            p.Dispose();
         }
 
         float sngDistance;

@@ -12,7 +12,7 @@ namespace HoodPatternGenerator
         {
             string url = string.Empty;
             System.Version newVersion = null;
-            string xmlUrl = "http://www.hoodsoftware.example/falconry/software/hoodpatterngenerator/version.xml";
+            string xmlUrl = "https://www.hoodsoftware.example/falconry/software/hoodpatterngenerator/version.xml";
             XmlTextReader reader = null;
             try
             {

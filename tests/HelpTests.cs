@@ -27,6 +27,17 @@ namespace HoodPatternGenerator.Tests
         }
 
         [Fact]
+        public void HelpIconWithNoPatternSelectedOpensNoExample()
+        {
+            frmMain main = OpenMain("<pattern>Unknown Canon</pattern>");
+            bool opened = false;
+            WhenShown<frmMeasurement>(f => { opened = true; f.Close(); });
+            Raise(Get<PictureBox>(main, "picHelp"), "OnClick", EventArgs.Empty);
+            Application.DoEvents();
+            Assert.False(opened);
+        }
+
+        [Fact]
         public void AboutShowsItsPictureAndItsExampleLinkOpensTheMeasurementExample()
         {
             frmMain main = OpenMain("");

@@ -1,8 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,11 +19,32 @@ namespace HoodPatternGenerator.Tests
         readonly IWebProxy defaultProxy = WebRequest.DefaultWebProxy;
         string requested;
 
-        /// <summary>Answers the update check's one request through a proxy on 127.0.0.1.</summary>
+        /// <summary>A certificate of the update site's name, made with openssl for this test alone.</summary>
+        static X509Certificate2 SiteCertificate()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            foreach (string arguments in new[] {
+                "req -x509 -newkey rsa:2048 -nodes -subj /CN=www.hoodsoftware.example -days 1 -keyout key.pem -out cert.pem",
+                "pkcs12 -export -in cert.pem -inkey key.pem -out site.pfx -passout pass: -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1" })
+            {
+                Process openssl = Process.Start(new ProcessStartInfo("openssl", arguments) { WorkingDirectory = folder, UseShellExecute = false });
+                openssl.WaitForExit();
+            }
+            return new X509Certificate2(Path.Combine(folder, "site.pfx"), "");
+        }
+
+        /// <summary>
+        /// Answers the update check's one request through a proxy on 127.0.0.1, over TLS with a
+        /// certificate that this test alone trusts.
+        /// </summary>
         void ServeVersion(string version)
         {
             proxy.Start();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)proxy.LocalEndpoint).Port);
+            X509Certificate2 certificate = SiteCertificate();
+            ServicePointManager.ServerCertificateValidationCallback = (request, presented, chain, errors) =>
+                presented.GetCertHashString() == certificate.GetCertHashString();
             string body = "<update><version>" + version + "</version><url>http://127.0.0.1/</url></update>";
             new Thread(() =>
             {
@@ -30,9 +54,19 @@ namespace HoodPatternGenerator.Tests
                     StreamReader reader = new StreamReader(stream, Encoding.ASCII);
                     requested = reader.ReadLine();
                     while (reader.ReadLine() != "") { }
-                    byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/xml\r\nContent-Length: "
-                        + body.Length + "\r\nConnection: close\r\n\r\n" + body);
-                    stream.Write(answer, 0, answer.Length);
+                    // Only a request for a tunnel is answered; one sent in the clear is dropped.
+                    if (!requested.StartsWith("CONNECT ")) return;
+                    byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                    stream.Write(established, 0, established.Length);
+                    using (SslStream tls = new SslStream(stream))
+                    {
+                        tls.AuthenticateAsServer(certificate);
+                        reader = new StreamReader(tls, Encoding.ASCII);
+                        while (reader.ReadLine() != "") { }
+                        byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/xml\r\nContent-Length: "
+                            + body.Length + "\r\nConnection: close\r\n\r\n" + body);
+                        tls.Write(answer, 0, answer.Length);
+                    }
                 }
             }) { IsBackground = true }.Start();
         }
@@ -52,7 +86,7 @@ namespace HoodPatternGenerator.Tests
             WhenShown<frmMain>(main => main.Close());
             typeof(frmMain).Assembly.GetType("HoodPatternGenerator.Program")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Assert.Equal("GET http://www.hoodsoftware.example/falconry/software/hoodpatterngenerator/version.xml HTTP/1.1", requested);
+            Assert.Equal("CONNECT www.hoodsoftware.example:443 HTTP/1.1", requested);
             Assert.Equal("Available Update", caption);
             Assert.StartsWith("Version 99.1.2 of the Hood Pattern Generator", message);
         }
@@ -72,6 +106,7 @@ namespace HoodPatternGenerator.Tests
         public override void Dispose()
         {
             WebRequest.DefaultWebProxy = defaultProxy;
+            ServicePointManager.ServerCertificateValidationCallback = null;
             proxy.Stop();
             base.Dispose();
         }
