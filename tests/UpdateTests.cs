@@ -31,7 +31,9 @@ namespace HoodPatternGenerator.Tests
                 Process openssl = Process.Start(new ProcessStartInfo("openssl", arguments) { WorkingDirectory = folder, UseShellExecute = false });
                 openssl.WaitForExit();
             }
-            return new X509Certificate2(Path.Combine(folder, "site.pfx"), "");
+            X509Certificate2 certificate = new X509Certificate2(Path.Combine(folder, "site.pfx"), "");
+            Directory.Delete(folder, true);
+            return certificate;
         }
 
         /// <summary>
