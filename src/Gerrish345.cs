@@ -168,7 +168,7 @@ namespace HoodPatternGenerator
             //point A ear
             //pattern A drawn on right because
             //it is focused on rear of pattern
-            c = MathFunctions.GetC(Convert.ToInt32(size / 2), size);
+            c = MathFunctions.GetC(size / 2, size);
             // The radius is the hypotenuse of size/2 and size, about 1.118 × size; size 96 gives
             // GetC(48, 96) = 107. c is reused for the point B ear arc.
             objRectangle = new Rectangle((brAradius.X - c), (brAradius.Y - c), c * 2, c * 2);
@@ -242,7 +242,7 @@ namespace HoodPatternGenerator
                 endM.X = startM.X + size;
                 // The line is exactly size pixels long, so with a correct calibration it measures
                 // _size on paper. Its Y reuses size as an offset from the top.
-                startM.Y = Convert.ToInt32(size);
+                startM.Y = size;
                 endM.Y = startM.Y;
                 gra.DrawLine(objPen, startM, endM);
                 // The label shows _size as entered. Millimetres are always plural, and inch is
@@ -253,15 +253,15 @@ namespace HoodPatternGenerator
                 else if (_size == 1)
                     sourceMeasurement += "inch";
                 else
-                    sourceMeasurement += "inches"; ;
+                    sourceMeasurement += "inches";
                 Font fntBigger = new Font("Arial", 10, FontStyle.Regular,
                     GraphicsUnit.Point);
                 int textwidth = Convert.ToInt32(gra.MeasureString(sourceMeasurement, fntBigger).Width);
                 int textheight = Convert.ToInt32(gra.MeasureString(sourceMeasurement, fntBigger).Height);
                 // The text is centred on arA.X with its bottom edge on the line, so it sits just
                 // above it.
-                Rectangle rectTemp = new Rectangle((Convert.ToInt32(arA.X - (textwidth / 2))), endM.Y - textheight, (int)textwidth, (int)textheight);
-                gra.DrawString(sourceMeasurement, fntBigger, Brushes.Black, (RectangleF)rectTemp);
+                Rectangle rectTemp = new Rectangle(arA.X - textwidth / 2, endM.Y - textheight, textwidth, textheight);
+                gra.DrawString(sourceMeasurement, fntBigger, Brushes.Black, rectTemp);
                 fntBigger.Dispose();
             }
 

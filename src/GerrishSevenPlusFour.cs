@@ -49,7 +49,7 @@ namespace HoodPatternGenerator
                         //System.Drawing.Printing.PrintPageEventArgs
                         PrintPageEventArgs ppeaPrintingargs = (PrintPageEventArgs)ee;
                         gra = ppeaPrintingargs.Graphics;
-                        isPrinting = true; ;
+                        isPrinting = true;
                         break;
                     }
 
@@ -224,14 +224,14 @@ namespace HoodPatternGenerator
                 else if (_size == 1)
                     sourceMeasurement += "inch";
                 else
-                    sourceMeasurement += "inches"; ;
+                    sourceMeasurement += "inches";
                 Font fntBigger = new Font("Arial", 10, FontStyle.Regular,
                     GraphicsUnit.Point);
                 int textwidth = Convert.ToInt32(gra.MeasureString(sourceMeasurement, fntBigger).Width);
                 int textheight = Convert.ToInt32(gra.MeasureString(sourceMeasurement, fntBigger).Height);
                 // The text is centred on centerX with its bottom on the line.
-                Rectangle rectTemp = new Rectangle((Convert.ToInt32(centerX - (textwidth / 2))), r1.Y - textheight, (int)textwidth, (int)textheight);
-                gra.DrawString(sourceMeasurement, fntBigger, Brushes.Black, (RectangleF)rectTemp);
+                Rectangle rectTemp = new Rectangle(centerX - textwidth / 2, r1.Y - textheight, textwidth, textheight);
+                gra.DrawString(sourceMeasurement, fntBigger, Brushes.Black, rectTemp);
                 fntBigger.Dispose();
             }
             //clean up

@@ -19,9 +19,9 @@ namespace HoodPatternGenerator
             double BD;
             double CD;
 
-            AD2 = Math.Pow((double)AD, 2);
+            AD2 = Math.Pow(AD, 2);
             BD = AD * 2;
-            CD = Math.Pow((double)BD, 2);
+            CD = Math.Pow(BD, 2);
             // This is the leg of a right triangle with hypotenuse 2 × AD and leg AD, which equals
             // AD × √3. AD 10 gives √300 ≈ 17.
             AD2 = CD - AD2;
@@ -41,8 +41,8 @@ namespace HoodPatternGenerator
             double BD2;
             double CD;
 
-            AD2 = Math.Pow((double)A, 2);
-            BD2 = Math.Pow((double)B, 2);
+            AD2 = Math.Pow(A, 2);
+            BD2 = Math.Pow(B, 2);
             // This is the hypotenuse of legs A and B: A 48 and B 96 give 107. The result is
             // rounded to the nearest integer.
             CD = Math.Sqrt(AD2 + BD2);

@@ -50,9 +50,8 @@ namespace HoodPatternGenerator
             sbo.AppendLine("After the initial calibration you shouldn’t need to recalibrate");
             sbo.AppendLine("unless you decide to use a different printer.");
 
-            string temp = sbo.ToString();
             // label1 has AutoSize on, so it grows to fit these lines.
-            label1.Text = temp;
+            label1.Text = sbo.ToString();
             // The box is the inverse of ShowCalibrationScreen: checked means hide.
             chkHideAtStartup.Checked = !HoodPatternGenerator.GlobalCode.ShowCalibrationScreen;
         }

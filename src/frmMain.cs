@@ -44,20 +44,20 @@ namespace HoodPatternGenerator {
                    Gerrish345 draw = new Gerrish345();
                    // The preview draws on the form's graphics rather than the panel's, so the
                    // panel offset affects only where the panel itself sits.
-                   draw.DrawGerrish345(Convert.ToSingle(1.2), this.CreateGraphics(), e);
+                   draw.DrawGerrish345(1.2f, this.CreateGraphics(), e);
                    pnlHood.Left = 50;
                     break;
                 }
                 case "Gerrish 2-7 Arab Canon": {
                     ArabCanon2_7 draw = new ArabCanon2_7();
-                    draw.DrawArabCanon27(Convert.ToSingle(.50), this.CreateGraphics(), e);
+                    draw.DrawArabCanon27(.50f, this.CreateGraphics(), e);
                     pnlHood.Left = 50;
                     break;
                 }
                 case "Gerrish Seven-Plus-Four Canon (Narrow Beak)":
                 case "Gerrish Seven-Plus-Four Canon (Wide Beak)": {
                     GerrishSevenPlusFour draw = new GerrishSevenPlusFour();
-                    draw.DrawGerrishSevenPlusFour(Convert.ToSingle(.90), this.CreateGraphics(), e);
+                    draw.DrawGerrishSevenPlusFour(.90f, this.CreateGraphics(), e);
                     pnlHood.Left = 35;
                     break;
                 }
@@ -66,7 +66,7 @@ namespace HoodPatternGenerator {
                 default: {
                     Slijpers draw = new Slijpers();
                     // 1.28 is real distance measured from picture
-                    draw.DrawSlijpers( Convert.ToSingle(1.28), this.CreateGraphics(), e );
+                    draw.DrawSlijpers( 1.28f, this.CreateGraphics(), e );
                     pnlHood.Left = 11;
                     break;
                 }

@@ -52,8 +52,7 @@ namespace HoodPatternGenerator
             System.Version applicationVersion = Assembly.GetExecutingAssembly().GetName().Version;
             if (applicationVersion.CompareTo(newVersion) < 0)
             {
-                string msg = string.Empty;
-                msg = string.Format("Version {0}.{1}.{2} of the Hood Pattern Generator is available for download, would you like to download it?",
+                string msg = string.Format("Version {0}.{1}.{2} of the Hood Pattern Generator is available for download, would you like to download it?",
                       newVersion.Major, newVersion.Minor, newVersion.Build);
                 DialogResult res = MessageBox.Show(msg, "Available Update", MessageBoxButtons.YesNo);
                 if (res == DialogResult.Yes)
